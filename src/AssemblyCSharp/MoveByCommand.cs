@@ -1,0 +1,14 @@
+using UnityEngine;
+namespace AssemblyCSharp
+{
+	/// <summary>
+	/// Empty placeholder that is not a Command.
+	/// </summary>
+	public class MoveByCommand
+	{
+		public MoveByCommand ()
+		{
+		}
+	}
+
+}

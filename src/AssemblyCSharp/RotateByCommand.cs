@@ -1,0 +1,13 @@
+using UnityEngine;
+namespace AssemblyCSharp
+{
+	/// <summary>
+	/// Empty placeholder that is not a Command.
+	/// </summary>
+	public class RotateByCommand
+	{
+		public RotateByCommand ()
+		{
+		}
+	}
+}

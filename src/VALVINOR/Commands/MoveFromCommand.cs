@@ -1,0 +1,39 @@
+using System.Collections;
+using UnityEngine;
+
+namespace VALVINOR.Commands
+{
+	public class MoveFromCommand : CoroutineCommand
+	{
+		public MoveFromCommand (GameObject o, Vector3 destination, float seconds)
+		{
+			_gameObject = o;
+			_totalSeconds = seconds;
+			_from = destination;
+		}
+		
+		public override IEnumerator Coroutine ()
+		{
+			float ellapsedTime = 0;
+			// The object's current position is the end point, so the object jumps to _from and
+			// then slides back.
+			Vector3 endPos = _gameObject.transform.position;
+			Vector3 pos = Vector3.zero;
+			
+			// The loop exits as soon as elapsed time reaches _totalSeconds, so the last frame set
+			// may fall just short of endPos.
+			while(ellapsedTime < _totalSeconds)
+			{
+				pos = Vector3.Lerp(_from, endPos, Mathf.Min(ellapsedTime/_totalSeconds,1));
+				_gameObject.transform.position = pos;
+				ellapsedTime += Time.deltaTime;
+				yield return null;
+			}
+			Complete();
+		}
+		
+		private GameObject _gameObject;
+		private Vector3 _from;
+		private float _totalSeconds;
+	}
+}

@@ -1,0 +1,37 @@
+using System.Collections;
+using UnityEngine;
+
+namespace VALVINOR.Commands
+{
+	public class ScaleToCommand : CoroutineCommand
+	{
+		public ScaleToCommand (GameObject o, Vector3 scale, float seconds)
+		{
+			_gameObject = o;
+			_totalSeconds = seconds;
+			_scale = scale;
+		}
+		
+		public override IEnumerator Coroutine ()
+		{
+			float ellapsedTime = 0;
+			Vector3 startPos = _gameObject.transform.localScale;
+			Vector3 scale = Vector3.zero;
+			
+			while(ellapsedTime < _totalSeconds)
+			{
+				// Scale is interpolated in local space from the scale at start, for example
+				// (1,1,1) to (2,2,2) is (1.5,1.5,1.5) at the halfway point.
+				scale = Vector3.Lerp(startPos, _scale, Mathf.Min(ellapsedTime/_totalSeconds,1));
+				_gameObject.transform.localScale = scale;
+				ellapsedTime += Time.deltaTime;
+				yield return null;
+			}
+			Complete();
+		}
+	
+		private GameObject _gameObject;
+		private Vector3 _scale;
+		private float _totalSeconds;
+	}
+}
