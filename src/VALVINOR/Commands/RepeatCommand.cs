@@ -13,6 +13,8 @@ namespace VALVINOR.Commands
 		
 		public override void Execute ()
 		{
+			// The count is reset so the command can be executed again.
+			_count = 0;
 			_command.OnComplete += _OnCommandComplete;
 			_command.Execute();
 		}
