@@ -37,6 +37,7 @@ namespace VALVINOR.Commands.Tests
 			Assert.False(done[0]);
 			Frames(1);
 			Assert.True(done[0]);
+			Assert.Equal(new Vector3(4, 0, 0), o.transform.position);
 		}
 
 		[Fact]
@@ -47,6 +48,8 @@ namespace VALVINOR.Commands.Tests
 			Assert.Equal(new Vector3(4, 0, 0), o.transform.position);
 			Frames(2);
 			Assert.Equal(new Vector3(2, 0, 0), o.transform.position);
+			Frames(2);
+			Assert.Equal(Vector3.zero, o.transform.position);
 		}
 
 		[Fact]
@@ -56,6 +59,8 @@ namespace VALVINOR.Commands.Tests
 			Execute(new ScaleToCommand(o, new Vector3(2, 2, 2), 1));
 			Frames(2);
 			Assert.Equal(new Vector3(1.5f, 1.5f, 1.5f), o.transform.localScale);
+			Frames(2);
+			Assert.Equal(new Vector3(2, 2, 2), o.transform.localScale);
 		}
 
 		[Fact]

@@ -36,13 +36,14 @@ namespace VALVINOR.Commands
 			while(ellapsedTime < _totalSeconds)
 			{
 				// For example, with 1 second and 0.25 seconds elapsed, the position is a quarter
-				// of the way to _to. With 0 seconds the loop never runs and the object stays where
-				// it is.
+				// of the way to _to. With 0 seconds the loop never runs and the object is placed
+				// at _to at once.
 				pos = Vector3.Lerp(startPos, _to, Mathf.Min(ellapsedTime/_totalSeconds,1));
 				_gameObject.transform.position = pos;
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}
+			_gameObject.transform.position = _to;
 			Complete();
 		}
 	

@@ -20,8 +20,8 @@ namespace VALVINOR.Commands
 			Vector3 endPos = _gameObject.transform.position;
 			Vector3 pos = Vector3.zero;
 			
-			// The loop exits as soon as elapsed time reaches _totalSeconds, so the last frame set
-			// may fall just short of endPos.
+			// The loop exits as soon as elapsed time reaches _totalSeconds, before the last step,
+			// so the object is placed at endPos after it.
 			while(ellapsedTime < _totalSeconds)
 			{
 				pos = Vector3.Lerp(_from, endPos, Mathf.Min(ellapsedTime/_totalSeconds,1));
@@ -29,6 +29,7 @@ namespace VALVINOR.Commands
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}
+			_gameObject.transform.position = endPos;
 			Complete();
 		}
 		

@@ -27,6 +27,7 @@ namespace VALVINOR.Commands
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}
+			_gameObject.transform.localScale = _scale;
 			Complete();
 		}
 	
