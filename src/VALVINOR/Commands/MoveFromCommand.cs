@@ -5,11 +5,11 @@ namespace VALVINOR.Commands
 {
 	public class MoveFromCommand : CoroutineCommand
 	{
-		public MoveFromCommand (GameObject o, Vector3 destination, float seconds)
+		public MoveFromCommand (GameObject o, Vector3 origin, float seconds)
 		{
 			_gameObject = o;
 			_totalSeconds = seconds;
-			_from = destination;
+			_from = origin;
 		}
 		
 		public override IEnumerator Coroutine ()
