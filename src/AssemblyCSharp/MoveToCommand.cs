@@ -31,15 +31,13 @@ namespace VALVINOR.Commands
 			// The start is read when the coroutine runs, not at construction, so moves queued
 			// earlier are taken into account.
 			Vector3 startPos = _gameObject.transform.position;
-			Vector3 pos = Vector3.zero;
 			
 			while(ellapsedTime < _totalSeconds)
 			{
 				// For example, with 1 second and 0.25 seconds elapsed, the position is a quarter
 				// of the way to _to. With 0 seconds the loop never runs and the object is placed
 				// at _to at once.
-				pos = Vector3.Lerp(startPos, _to, Mathf.Min(ellapsedTime/_totalSeconds,1));
-				_gameObject.transform.position = pos;
+				_gameObject.transform.position = Vector3.Lerp(startPos, _to, Mathf.Min(ellapsedTime/_totalSeconds,1));
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}

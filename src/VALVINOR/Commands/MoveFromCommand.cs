@@ -18,14 +18,12 @@ namespace VALVINOR.Commands
 			// The object's current position is the end point, so the object jumps to _from and
 			// then slides back.
 			Vector3 endPos = _gameObject.transform.position;
-			Vector3 pos = Vector3.zero;
 			
 			// The loop exits as soon as elapsed time reaches _totalSeconds, before the last step,
 			// so the object is placed at endPos after it.
 			while(ellapsedTime < _totalSeconds)
 			{
-				pos = Vector3.Lerp(_from, endPos, Mathf.Min(ellapsedTime/_totalSeconds,1));
-				_gameObject.transform.position = pos;
+				_gameObject.transform.position = Vector3.Lerp(_from, endPos, Mathf.Min(ellapsedTime/_totalSeconds,1));
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}

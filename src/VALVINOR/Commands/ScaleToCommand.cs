@@ -16,14 +16,12 @@ namespace VALVINOR.Commands
 		{
 			float ellapsedTime = 0;
 			Vector3 startScale = _gameObject.transform.localScale;
-			Vector3 scale = Vector3.zero;
 			
 			while(ellapsedTime < _totalSeconds)
 			{
 				// Scale is interpolated in local space from the scale at start, for example
 				// (1,1,1) to (2,2,2) is (1.5,1.5,1.5) at the halfway point.
-				scale = Vector3.Lerp(startScale, _scale, Mathf.Min(ellapsedTime/_totalSeconds,1));
-				_gameObject.transform.localScale = scale;
+				_gameObject.transform.localScale = Vector3.Lerp(startScale, _scale, Mathf.Min(ellapsedTime/_totalSeconds,1));
 				ellapsedTime += Time.deltaTime;
 				yield return null;
 			}
