@@ -16,7 +16,7 @@ namespace VALVINOR.Commands.Tests
 			Time.Frame(Step);
 		}
 
-		// The jobs, one test each.
+		// What each command does, one test each.
 
 		[Fact]
 		public void SetPosPlacesTheObjectAtOnce ()
@@ -145,7 +145,7 @@ namespace VALVINOR.Commands.Tests
 			AssertCompletesAfterFrames(new RepeatCommand(new WaitCommand(0.5f), 3), 6);
 		}
 
-		// The branches and error paths that the jobs rest on.
+		// The branches and error paths that the commands rest on.
 
 		[Fact]
 		public void SerialAndParallelWithNoCommandsCompleteAtOnce ()
